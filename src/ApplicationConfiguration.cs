@@ -1,0 +1,13 @@
+namespace ZaldeRio {
+	static class ApplicationConfiguration {
+		/// <summary>
+		///  Initializes the application configuration.
+		/// </summary>
+		public static void Initialize() 
+		{
+			Application.EnableVisualStyles();
+			Application.SetCompatibleTextRenderingDefault(false);
+			Application.SetHighDpiMode(HighDpiMode.SystemAware);
+		}
+	}
+}

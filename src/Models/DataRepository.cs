@@ -1,0 +1,97 @@
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using System.Net.Http;
+using System.Text;
+using System.Threading.Tasks;
+
+namespace ZaldeRio.Models
+{
+    class DataRepository
+    {
+        private HttpClient httpClient = new HttpClient() { BaseAddress = new Uri("https://eventhost.example") };
+
+        private Dictionary<string, string> jsonValues = new Dictionary<string, string>();
+
+        public StringContent stringContent
+        {
+            get
+            {
+                StringContent sc = new StringContent(JsonConvert.SerializeObject(jsonValues), Encoding.UTF8, "application/json");
+                return sc;
+            }
+        }
+
+        public async Task<HttpContent> PostData(String path, StringContent content)
+        {
+            try
+            {
+                HttpResponseMessage httpresponse = await httpClient.PostAsync(path, stringContent);
+                String data = await httpresponse.Content.ReadAsStringAsync();
+                Console.WriteLine(data);
+                Console.WriteLine((int)httpresponse.StatusCode);
+                if ((int)httpresponse.StatusCode >= 200 && (int)httpresponse.StatusCode < 300)
+                    return httpresponse.Content;
+                else
+                    return null;
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine(e);
+                return null;
+            }
+        }
+        public async Task<HttpContent> GetData(String path)
+        {
+            try
+            {
+                HttpResponseMessage httpresponse = await httpClient.GetAsync(path);
+                String content = await httpresponse.Content.ReadAsStringAsync();
+                Console.WriteLine(content);
+                return httpresponse.Content;
+            }
+            catch (Exception e)
+            {
+                return null;
+            }
+
+        }
+
+        public async Task<HttpContent> GetAllData(String str)
+        {
+            HttpContent result = await GetData("api/CustomerIIMSEs/" + str);
+            return result;
+        }
+
+        public async Task<HttpContent> ShowError(String str)
+        {
+            HttpContent result = await GetData("api/CustomerIIMSEs/ShowError/" + str);
+            return result;
+        }
+        public async Task<HttpContent> Login(String name ,String password)
+        {
+            jsonValues.Add("Email", name);
+            jsonValues.Add("Password", password);
+            StringContent sc = new StringContent(JsonConvert.SerializeObject(jsonValues), Encoding.Default, "application/json");
+          
+            HttpContent result = await PostData("api/UserModels/login", sc);
+            return result;
+        }
+
+        public async Task<HttpContent> Login1(String name, String password)
+        {
+          
+
+            HttpContent result = await GetData("api/UserModels/login1/"+name+"/"+password);
+            return result;
+        }
+        public static  UserModel userModel;
+
+        public async Task<HttpContent> LoginC(String id, String type)
+        {
+            HttpContent result = await GetData("api/CustomerIIMSEs/login/" + id + "/" + type+ "/" + (userModel==null? 1:userModel.ID)+"");
+            return result;
+        }
+
+    }
+}
