@@ -7,7 +7,9 @@ namespace ZaldeRio {
 		{
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
+#if NET5_0_OR_GREATER
 			Application.SetHighDpiMode(HighDpiMode.SystemAware);
+#endif
 		}
 	}
 }

@@ -9,7 +9,7 @@ namespace ZaldeRio.Models
 {
     class DataRepository
     {
-        private HttpClient httpClient = new HttpClient() { BaseAddress = new Uri("https://eventhost.example") };
+        private HttpClient httpClient = new HttpClient() { BaseAddress = new Uri(Environment.GetEnvironmentVariable("EVENTHOST_URL") ?? "https://eventhost.example") };
 
         private Dictionary<string, string> jsonValues = new Dictionary<string, string>();
 
