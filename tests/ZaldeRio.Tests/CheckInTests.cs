@@ -24,8 +24,8 @@ namespace ZaldeRio.Tests
         static T Get<T>(object form, string name) =>
             (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 
-        static void Invoke(object target, Type type, string method, object args) =>
-            type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new[] { args });
+        static void Invoke(Control target, string method, object args) =>
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new[] { args });
 
         static void WaitUntil(Func<bool> done)
         {
@@ -45,7 +45,7 @@ namespace ZaldeRio.Tests
         static void Scan(WelcomeForm screen, string code)
         {
             foreach (var c in code + "\r")
-                Invoke(Get<TextBox>(screen, "textBox1"), typeof(Control), "OnKeyPress", new KeyPressEventArgs(c));
+                Invoke(Get<TextBox>(screen, "textBox1"), "OnKeyPress", new KeyPressEventArgs(c));
         }
 
         string[] Events => Get<ListBox>(controlForm, "listBox1").Items.Cast<string>().ToArray();
@@ -135,9 +135,9 @@ namespace ZaldeRio.Tests
         public void CtrlVTogglesTheScreensBorder()
         {
             var screen = Screen(1);
-            Invoke(screen, typeof(Control), "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.V));
+            Invoke(screen, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.V));
             Assert.Equal(FormBorderStyle.Sizable, screen.FormBorderStyle);
-            Invoke(screen, typeof(Control), "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.V));
+            Invoke(screen, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.V));
             Assert.Equal(FormBorderStyle.None, screen.FormBorderStyle);
         }
     }
