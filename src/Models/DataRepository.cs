@@ -26,7 +26,7 @@ namespace ZaldeRio.Models
         {
             try
             {
-                HttpResponseMessage httpresponse = await httpClient.PostAsync(path, stringContent);
+                HttpResponseMessage httpresponse = await httpClient.PostAsync(path, content);
                 String data = await httpresponse.Content.ReadAsStringAsync();
                 Console.WriteLine(data);
                 Console.WriteLine((int)httpresponse.StatusCode);
@@ -48,10 +48,14 @@ namespace ZaldeRio.Models
                 HttpResponseMessage httpresponse = await httpClient.GetAsync(path);
                 String content = await httpresponse.Content.ReadAsStringAsync();
                 Console.WriteLine(content);
-                return httpresponse.Content;
+                if ((int)httpresponse.StatusCode >= 200 && (int)httpresponse.StatusCode < 300)
+                    return httpresponse.Content;
+                else
+                    return null;
             }
             catch (Exception e)
             {
+                Console.WriteLine(e);
                 return null;
             }
 
@@ -82,7 +86,7 @@ namespace ZaldeRio.Models
         {
           
 
-            HttpContent result = await GetData("api/UserModels/login1/"+name+"/"+password);
+            HttpContent result = await GetData("api/UserModels/login1/"+Uri.EscapeDataString(name)+"/"+Uri.EscapeDataString(password));
             return result;
         }
         public static  UserModel userModel;

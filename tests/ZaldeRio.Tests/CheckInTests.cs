@@ -98,7 +98,7 @@ namespace ZaldeRio.Tests
         }
 
         [Fact]
-        public void UnreachableHostShowsTheSendError()
+        public async Task UnreachableHostOrAnErrorStatusGivesTheSendError()
         {
             var url = Environment.GetEnvironmentVariable("EVENTHOST_URL");
             Environment.SetEnvironmentVariable("EVENTHOST_URL", "http://127.0.0.1:9/");
@@ -112,6 +112,10 @@ namespace ZaldeRio.Tests
             {
                 Environment.SetEnvironmentVariable("EVENTHOST_URL", url);
             }
+
+            var answer = new DataRepository().GetData("api/CustomerIIMSEs/login/" + Customer(1)["ID"]);
+            WaitUntil(() => answer.IsCompleted);
+            Assert.Null(await answer);
         }
 
         [Fact]
