@@ -163,7 +163,7 @@ namespace ZaldeRio
             StartPosition = FormStartPosition.CenterScreen;
             Text = "IIMSE";
             WindowState = FormWindowState.Maximized;
-            KeyDown += Form1_KeyDown;
+            KeyDown += WelcomeForm_KeyDown;
             panel2.ResumeLayout(false);
             panel2.PerformLayout();
             panel3.ResumeLayout(false);

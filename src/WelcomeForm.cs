@@ -11,8 +11,8 @@ namespace ZaldeRio
     public partial class WelcomeForm: Form
     {
         public int _type;
-        private bool prosess=false;
-        private DateTime dateTime = DateTime.Now;
+        private bool processing=false;
+        private DateTime lastScanTime = DateTime.Now;
         string qrcode = "eventhost.example/Home/Index/1";
         ControlForm _controlForm;
         public WelcomeForm(int type, ControlForm controlForm)
@@ -34,32 +34,32 @@ namespace ZaldeRio
 
         async void login(String id)
         {
-            prosess = true;
+            processing = true;
             DataRepository dataRepository = new DataRepository();
             System.Net.Http.HttpContent response = await dataRepository.LoginC(id, _type+"");
             if (response != null)
             {
                 String content = await response.ReadAsStringAsync();
-                CustomerIIMSE json = JsonConvert.DeserializeObject<CustomerIIMSE>(content);
-                if (json != null)
+                CustomerIIMSE customer = JsonConvert.DeserializeObject<CustomerIIMSE>(content);
+                if (customer != null)
                 {
-                    if (json.rState > 1)
+                    if (customer.rState > 1)
                     {
-                        label2.Text = json.Name;
-                        label3.Text = json.Company;
+                        label2.Text = customer.Name;
+                        label3.Text = customer.Company;
                         label2.Visible = true;
                         label3.Visible = true;
                     }
                     else
                     {
-                        if (json.Name != null)
+                        if (customer.Name != null)
                         {
-                            label2.Text = json.Name;
+                            label2.Text = customer.Name;
                             label2.Visible = true;
                         }
-                        showError(json.Company, true);
+                        showError(customer.Company, true);
                     }
-                    _controlForm.addToEvent(json);
+                    _controlForm.addToEvent(customer);
                 }
                 else
                 {
@@ -79,9 +79,9 @@ namespace ZaldeRio
         }
         void doLogin()
         {
-            dateTime = DateTime.Now;
+            lastScanTime = DateTime.Now;
             String id = getIDValue();
-            if (!prosess && id != null)
+            if (!processing && id != null)
             {
                 login(id);
             }
@@ -91,10 +91,10 @@ namespace ZaldeRio
       async  void hide()
         {
             await Task.Delay(TimeSpan.FromSeconds(5));
-            prosess = false;
+            processing = false;
             await Task.Delay(TimeSpan.FromSeconds(5));
             var now = DateTime.Now;
-            if((now - dateTime).TotalSeconds >= 9)
+            if((now - lastScanTime).TotalSeconds >= 9)
             {
                 label2.Visible = false;
                 label3.Visible = false;
@@ -119,38 +119,38 @@ namespace ZaldeRio
 
         String getIDValue()
         {
-            String x = "لم يتم التعرف على QR";
+            String message = "لم يتم التعرف على QR";
             try
             {
                 if (qrcode != null && qrcode.StartsWith("eventhost.example"))
                 {
-                    var d = qrcode.Split('/');
-                    String id_s = d.Last();
+                    var parts = qrcode.Split('/');
+                    String id_s = parts.Last();
                     int id = int.Parse(id_s);
                     return id_s;
                 }
                 else if (qrcode != null && qrcode.Contains("eventhost¾example¿Home¿Index¿"))
                 {
-                    var d = qrcode.Split('¿');
-                    String id_s = d.Last();
+                    var parts = qrcode.Split('¿');
+                    String id_s = parts.Last();
                     int id = int.Parse(id_s);
                     return id_s;
                 }
                 else
                 {
-                    showError(x, true);
+                    showError(message, true);
                 }
             }
             catch
             {
-                showError(x, true);
+                showError(message, true);
                 return null;
             }
             return null;
         }
 
       
-        private void Form1_KeyDown(object sender, KeyEventArgs e)
+        private void WelcomeForm_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyData == (Keys.Control | Keys.V))
             {
