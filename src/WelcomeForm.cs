@@ -35,8 +35,7 @@ namespace ZaldeRio
         async void login(String id)
         {
             processing = true;
-            DataRepository dataRepository = new DataRepository();
-            System.Net.Http.HttpContent response = await dataRepository.LoginC(id, _type+"");
+            System.Net.Http.HttpContent response = await new DataRepository().LoginC(id, _type+"");
             if (response != null)
             {
                 String content = await response.ReadAsStringAsync();
@@ -73,7 +72,7 @@ namespace ZaldeRio
             }
 
         }
-       async void button1_MouseClick(object sender, MouseEventArgs e)
+        void button1_MouseClick(object sender, MouseEventArgs e)
         {
             doLogin();
         }
@@ -93,8 +92,7 @@ namespace ZaldeRio
             await Task.Delay(TimeSpan.FromSeconds(5));
             processing = false;
             await Task.Delay(TimeSpan.FromSeconds(5));
-            var now = DateTime.Now;
-            if((now - lastScanTime).TotalSeconds >= 9)
+            if((DateTime.Now - lastScanTime).TotalSeconds >= 9)
             {
                 label2.Visible = false;
                 label3.Visible = false;
@@ -112,8 +110,7 @@ namespace ZaldeRio
                 label3.Visible = true;
             if(_type==1)
             {
-                DataRepository dataRepository = new DataRepository();
-                System.Net.Http.HttpContent response = await dataRepository.ShowError(str);
+                await new DataRepository().ShowError(str);
             }
         }
 

@@ -17,8 +17,7 @@ namespace ZaldeRio.Models
         {
             get
             {
-                StringContent sc = new StringContent(JsonConvert.SerializeObject(jsonValues), Encoding.UTF8, "application/json");
-                return sc;
+                return new StringContent(JsonConvert.SerializeObject(jsonValues), Encoding.UTF8, "application/json");
             }
         }
 
@@ -30,7 +29,7 @@ namespace ZaldeRio.Models
                 String data = await httpresponse.Content.ReadAsStringAsync();
                 Console.WriteLine(data);
                 Console.WriteLine((int)httpresponse.StatusCode);
-                if ((int)httpresponse.StatusCode >= 200 && (int)httpresponse.StatusCode < 300)
+                if (httpresponse.IsSuccessStatusCode)
                     return httpresponse.Content;
                 else
                     return null;
@@ -48,7 +47,7 @@ namespace ZaldeRio.Models
                 HttpResponseMessage httpresponse = await httpClient.GetAsync(path);
                 String content = await httpresponse.Content.ReadAsStringAsync();
                 Console.WriteLine(content);
-                if ((int)httpresponse.StatusCode >= 200 && (int)httpresponse.StatusCode < 300)
+                if (httpresponse.IsSuccessStatusCode)
                     return httpresponse.Content;
                 else
                     return null;
@@ -63,14 +62,12 @@ namespace ZaldeRio.Models
 
         public async Task<HttpContent> GetAllData(String str)
         {
-            HttpContent result = await GetData("api/CustomerIIMSEs/" + str);
-            return result;
+            return await GetData("api/CustomerIIMSEs/" + str);
         }
 
         public async Task<HttpContent> ShowError(String str)
         {
-            HttpContent result = await GetData("api/CustomerIIMSEs/ShowError/" + str);
-            return result;
+            return await GetData("api/CustomerIIMSEs/ShowError/" + str);
         }
         public async Task<HttpContent> Login(String name ,String password)
         {
@@ -78,23 +75,20 @@ namespace ZaldeRio.Models
             jsonValues.Add("Password", password);
             StringContent sc = new StringContent(JsonConvert.SerializeObject(jsonValues), Encoding.Default, "application/json");
           
-            HttpContent result = await PostData("api/UserModels/login", sc);
-            return result;
+            return await PostData("api/UserModels/login", sc);
         }
 
         public async Task<HttpContent> Login1(String name, String password)
         {
           
 
-            HttpContent result = await GetData("api/UserModels/login1/"+Uri.EscapeDataString(name)+"/"+Uri.EscapeDataString(password));
-            return result;
+            return await GetData("api/UserModels/login1/"+Uri.EscapeDataString(name)+"/"+Uri.EscapeDataString(password));
         }
         public static  UserModel userModel;
 
         public async Task<HttpContent> LoginC(String id, String type)
         {
-            HttpContent result = await GetData("api/CustomerIIMSEs/login/" + id + "/" + type+ "/" + (userModel==null? 1:userModel.ID)+"");
-            return result;
+            return await GetData("api/CustomerIIMSEs/login/" + id + "/" + type+ "/" + (userModel==null? 1:userModel.ID));
         }
 
     }
