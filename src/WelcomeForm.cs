@@ -35,7 +35,7 @@ namespace ZaldeRio
         async void login(String id)
         {
             processing = true;
-            System.Net.Http.HttpContent response = await new DataRepository().LoginC(id, _type+"");
+            System.Net.Http.HttpContent response = await new DataRepository().LoginCustomer(id, _type+"");
             if (response != null)
             {
                 String content = await response.ReadAsStringAsync();
@@ -98,19 +98,19 @@ namespace ZaldeRio
                 label3.Visible = false;
             }
         }
-        async void showError(String str,bool showScreen2)
+        async void showError(String message,bool showScreen2)
         {
             CustomerIIMSE customerIIMSE = new CustomerIIMSE();
             customerIIMSE.ID = 0;
             customerIIMSE.rState = -100;
-            customerIIMSE.Company = str;
+            customerIIMSE.Company = message;
             _controlForm.addToEvent(customerIIMSE);
            
-                label3.Text = str;
+                label3.Text = message;
                 label3.Visible = true;
             if(_type==1)
             {
-                await new DataRepository().ShowError(str);
+                await new DataRepository().ShowError(message);
             }
         }
 

@@ -65,9 +65,9 @@ namespace ZaldeRio.Models
             return await GetData("api/CustomerIIMSEs/" + str);
         }
 
-        public async Task<HttpContent> ShowError(String str)
+        public async Task<HttpContent> ShowError(String message)
         {
-            return await GetData("api/CustomerIIMSEs/ShowError/" + str);
+            return await GetData("api/CustomerIIMSEs/ShowError/" + message);
         }
         public async Task<HttpContent> Login(String name ,String password)
         {
@@ -86,7 +86,7 @@ namespace ZaldeRio.Models
         }
         public static  UserModel userModel;
 
-        public async Task<HttpContent> LoginC(String id, String type)
+        public async Task<HttpContent> LoginCustomer(String id, String type)
         {
             return await GetData("api/CustomerIIMSEs/login/" + id + "/" + type+ "/" + (userModel==null? 1:userModel.ID));
         }
