@@ -92,25 +92,26 @@ namespace ZaldeRio
             await Task.Delay(TimeSpan.FromSeconds(5));
             processing = false;
             await Task.Delay(TimeSpan.FromSeconds(5));
-            if((DateTime.Now - lastScanTime).TotalSeconds >= 9)
+            var now = DateTime.Now;
+            if((now - lastScanTime).TotalSeconds >= 9)
             {
                 label2.Visible = false;
                 label3.Visible = false;
             }
         }
-        async void showError(String message,bool showScreen2)
+        async void showError(String str,bool showScreen2)
         {
             CustomerIIMSE customerIIMSE = new CustomerIIMSE();
             customerIIMSE.ID = 0;
             customerIIMSE.rState = -100;
-            customerIIMSE.Company = message;
+            customerIIMSE.Company = str;
             _controlForm.addToEvent(customerIIMSE);
            
-                label3.Text = message;
+                label3.Text = str;
                 label3.Visible = true;
             if(_type==1)
             {
-                await new DataRepository().ShowError(message);
+                await new DataRepository().ShowError(str);
             }
         }
 

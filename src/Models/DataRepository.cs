@@ -65,9 +65,9 @@ namespace ZaldeRio.Models
             return await GetData("api/CustomerIIMSEs/" + str);
         }
 
-        public async Task<HttpContent> ShowError(String message)
+        public async Task<HttpContent> ShowError(String str)
         {
-            return await GetData("api/CustomerIIMSEs/ShowError/" + message);
+            return await GetData("api/CustomerIIMSEs/ShowError/" + str);
         }
         public async Task<HttpContent> Login(String name ,String password)
         {
